@@ -1,0 +1,9 @@
+namespace Enlace_Datos
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class Class1
+    {
+    }
+}
