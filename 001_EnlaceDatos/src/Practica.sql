@@ -1,0 +1,7 @@
+CREATE TABLE Producto
+(
+    Id INT IDENTITY(1,1) PRIMARY KEY,
+    Nombre NVARCHAR(100) NOT NULL,
+    Valor DECIMAL(18,2) NOT NULL,
+    Descuento DECIMAL(18,2) NOT NULL
+)
