@@ -20,6 +20,11 @@ namespace System.Data.SqlClient
 
         public void Open()
         {
+            // Like SQL Server's client, and unlike SQLite's, opening an open connection is refused.
+            if (conexion.State == ConnectionState.Open)
+            {
+                throw new InvalidOperationException("La conexión ya está abierta.");
+            }
             conexion.Open();
         }
 
