@@ -16,9 +16,15 @@ namespace Wpf_Presentacion
 
         private void button1_Click(object sender, RoutedEventArgs e)
         {
-            // Convert.ToDecimal parses with the current culture and throws FormatException on text
-            // that is not a number; an empty price box gives a FormatException too.
-            Negocio.Producto producto = new Negocio.Producto(textBox1.Text, Convert.ToDecimal(textBox2.Text));
+            // The price is parsed with the current culture; an empty or non-numeric price box shows
+            // a message and nothing is saved.
+            decimal valor;
+            if (!decimal.TryParse(textBox2.Text, out valor))
+            {
+                MessageBox.Show("Valor Producto no válido");
+                return;
+            }
+            Negocio.Producto producto = new Negocio.Producto(textBox1.Text, valor);
             producto.AgregarProducto();
             dataGrid1.ItemsSource = producto.ObtenerProductos();
         }
