@@ -90,11 +90,11 @@ namespace Negocio
             // anything under 50 gives 0.
             if (Valor >= 100)
             {
-                this.Descuento = this.Valor * (decimal)0.75;
+                this.Descuento = this.Valor * 0.75m;
             }
             else if (this.Valor >= 50)
             {
-                this.Descuento = this.Valor * (decimal)0.10;
+                this.Descuento = this.Valor * 0.1m;
             }
             else
                 this.Descuento = 0;
